@@ -87,7 +87,12 @@ namespace Tests
                     form.DialogResult = Answer;
                 }
                 else if (form.Modal && OnDialog != null)
-                    OnDialog(form);
+                {
+                    // Posted, so that this tick ends first: Mono does not fire a timer again while its
+                    // tick runs, and the dialog may show message boxes of its own.
+                    Form dialog = form;
+                    dialog.BeginInvoke((MethodInvoker)delegate { OnDialog(dialog); });
+                }
             }
         }
 
