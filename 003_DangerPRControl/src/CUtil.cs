@@ -16,6 +16,9 @@ namespace DangerPRControl
         public string p_ShopID { get; set; }
         public string p_ShopNO { get; set; }
 
+        // UTF-8 without a byte order mark, as the shipped SetOption.ini is written.
+        private static readonly Encoding s_Encoding = new UTF8Encoding(false);
+
         public CUtil()
         {
             p_ShopID = Gs_Read_Ini("SHOP", "ID", CInstance.g_INIFile);
@@ -56,7 +59,7 @@ namespace DangerPRControl
             if (!File.Exists(path))
                 return "";
             string section = "";
-            foreach (string raw in File.ReadAllLines(path, Encoding.UTF8))
+            foreach (string raw in File.ReadAllLines(path, s_Encoding))
             {
                 string line = raw.Trim();
                 int eq = line.IndexOf('=');
@@ -74,7 +77,7 @@ namespace DangerPRControl
         public void Gs_Write_Ini(string strSection, string strKey, string strValue, string strFile)
         {
             string path = IniPath(strFile);
-            List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path, Encoding.UTF8) : new string[0]);
+            List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path, s_Encoding) : new string[0]);
             string entry = strKey + "=" + strValue;
             string section = "";
             int sectionEnd = -1;
@@ -87,7 +90,7 @@ namespace DangerPRControl
                 else if (eq > 0 && Same(section, strSection) && Same(line.Substring(0, eq).Trim(), strKey))
                 {
                     lines[i] = entry;
-                    File.WriteAllLines(path, lines.ToArray(), Encoding.UTF8);
+                    File.WriteAllLines(path, lines.ToArray(), s_Encoding);
                     return;
                 }
                 if (Same(section, strSection) && line.Length > 0)
@@ -99,7 +102,7 @@ namespace DangerPRControl
                 sectionEnd = lines.Count;
             }
             lines.Insert(sectionEnd, entry);
-            File.WriteAllLines(path, lines.ToArray(), Encoding.UTF8);
+            File.WriteAllLines(path, lines.ToArray(), s_Encoding);
         }
 
         private static bool Same(string a, string b)

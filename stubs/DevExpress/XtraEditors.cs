@@ -319,7 +319,15 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
-        public LabelControl() { Appearance = new AppearanceObject(); }
+        /// <summary>
+        /// Sizes itself to its text and lets its parent's background show through.
+        /// </summary>
+        public LabelControl()
+        {
+            Appearance = new AppearanceObject();
+            AutoSize = true;
+            BackColor = Color.Transparent;
+        }
 
         public AppearanceObject Appearance { get; private set; }
 
