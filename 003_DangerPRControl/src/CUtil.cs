@@ -50,25 +50,42 @@ namespace DangerPRControl
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strFile);
         }
 
+        private static List<string> Ini_Lines(string path)
+        {
+            return new List<string>(File.Exists(path) ? File.ReadAllLines(path, s_Encoding) : new string[0]);
+        }
+
+        /// <summary>
+        /// The index of the key's line in the section, or -1; sectionEnd is where a new key of the
+        /// section goes, or -1 when the section is missing.
+        /// </summary>
+        private static int Ini_Find(List<string> lines, string strSection, string strKey, out int sectionEnd)
+        {
+            string section = "";
+            sectionEnd = -1;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                string line = lines[i].Trim();
+                int eq = line.IndexOf('=');
+                if (line.StartsWith("[") && line.EndsWith("]"))
+                    section = line.Substring(1, line.Length - 2).Trim();
+                else if (eq > 0 && Same(section, strSection) && Same(line.Substring(0, eq).Trim(), strKey))
+                    return i;
+                if (Same(section, strSection) && line.Length > 0)
+                    sectionEnd = i + 1;
+            }
+            return -1;
+        }
+
         /// <summary>
         /// The value of a key in a section of the INI file, or "" when either is missing.
         /// </summary>
         public string Gs_Read_Ini(string strSection, string strKey, string strFile)
         {
-            string path = IniPath(strFile);
-            if (!File.Exists(path))
-                return "";
-            string section = "";
-            foreach (string raw in File.ReadAllLines(path, s_Encoding))
-            {
-                string line = raw.Trim();
-                int eq = line.IndexOf('=');
-                if (line.StartsWith("[") && line.EndsWith("]"))
-                    section = line.Substring(1, line.Length - 2).Trim();
-                else if (eq > 0 && Same(section, strSection) && Same(line.Substring(0, eq).Trim(), strKey))
-                    return line.Substring(eq + 1).Trim();
-            }
-            return "";
+            List<string> lines = Ini_Lines(IniPath(strFile));
+            int sectionEnd;
+            int index = Ini_Find(lines, strSection, strKey, out sectionEnd);
+            return index < 0 ? "" : lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
         }
 
         /// <summary>
@@ -77,31 +94,21 @@ namespace DangerPRControl
         public void Gs_Write_Ini(string strSection, string strKey, string strValue, string strFile)
         {
             string path = IniPath(strFile);
-            List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path, s_Encoding) : new string[0]);
+            List<string> lines = Ini_Lines(path);
             string entry = strKey + "=" + strValue;
-            string section = "";
-            int sectionEnd = -1;
-            for (int i = 0; i < lines.Count; i++)
+            int sectionEnd;
+            int index = Ini_Find(lines, strSection, strKey, out sectionEnd);
+            if (index >= 0)
+                lines[index] = entry;
+            else
             {
-                string line = lines[i].Trim();
-                int eq = line.IndexOf('=');
-                if (line.StartsWith("[") && line.EndsWith("]"))
-                    section = line.Substring(1, line.Length - 2).Trim();
-                else if (eq > 0 && Same(section, strSection) && Same(line.Substring(0, eq).Trim(), strKey))
+                if (sectionEnd < 0)
                 {
-                    lines[i] = entry;
-                    File.WriteAllLines(path, lines.ToArray(), s_Encoding);
-                    return;
+                    lines.Add("[" + strSection + "]");
+                    sectionEnd = lines.Count;
                 }
-                if (Same(section, strSection) && line.Length > 0)
-                    sectionEnd = i + 1;
+                lines.Insert(sectionEnd, entry);
             }
-            if (sectionEnd < 0)
-            {
-                lines.Add("[" + strSection + "]");
-                sectionEnd = lines.Count;
-            }
-            lines.Insert(sectionEnd, entry);
             File.WriteAllLines(path, lines.ToArray(), s_Encoding);
         }
 
