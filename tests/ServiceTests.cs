@@ -72,10 +72,11 @@ namespace Tests
             return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SetOption.ini"));
         }
 
+        /// <summary>Stores the clock setting; null leaves the key without it.</summary>
         private static void Clock(string value)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\UPSSIL"))
-                key.SetValue("iLGAL", value);
+                if (value == null) key.DeleteValue("iLGAL", false); else key.SetValue("iLGAL", value);
         }
 
         private static void Set(Form form, string name, string text)
@@ -250,19 +251,23 @@ namespace Tests
         public void Update_changes_the_stored_shop_and_the_next_certification_shows_it()
         {
             string id = Register("역삼점");
-            Clock("ON");
+            Clock(null);
             using (Answerer answerer = new Answerer())
             {
+                int branches = 0;
                 Certify(id, answerer, dialog =>
                 {
                     Set(dialog, "txtShopName", "역삼2호점");
                     Set(dialog, "txtStaffName", "김담당");
-                    Ui.Find<ComboBoxEdit>(dialog, "cboBranch").SelectedIndex = 2;
+                    branches = Ui.Find<ComboBoxEdit>(dialog, "cboBranch").Properties.Items.Count;
                     Ui.Click(dialog, "btnOK");
                 });
                 Assert.Equal(new[] { "매장정보를 정보수정 처리 하시겠습니까?", "처리 완료했습니다" }, answerer.Messages);
+                Assert.Equal(1, branches);
                 Assert.Equal("역삼2호점", Stored(id).NM_SALERDEPTMT);
-                Assert.Equal("03", Stored(id).CD_MNGORG);
+                Assert.Equal("02", Stored(id).CD_MNGORG);
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\UPSSIL"))
+                    Assert.Equal("ON", key.GetValue("iLGAL"));
 
                 string shown = null, staff = null;
                 Certify(id, answerer, dialog =>

@@ -906,8 +906,8 @@ namespace DangerPRControl
                     // 레지스트리에 저장된 시계(LED) 사용 여부 불러오기
                     string strKeyName = @"Software\UPSSIL";
 
-                    // If the key is missing, the clock defaults to ON. A stored value other than
-                    // "ON" or "OFF" leaves both radio buttons as they are.
+                    // If the key or its value is missing, the clock defaults to ON. A stored value
+                    // other than "ON" or "OFF" leaves both radio buttons as they are.
                     RegistryKey keyCreate = Registry.CurrentUser.OpenSubKey(strKeyName, true);
 
                     String stValue;
@@ -919,7 +919,8 @@ namespace DangerPRControl
                     else
                     {
                         stValue = "";
-                        stValue = keyCreate.GetValue("iLGAL").ToString().Trim();
+                        stValue = keyCreate.GetValue("iLGAL", "ON").ToString().Trim();
+                        keyCreate.Close();
 
                         if (stValue == "ON")
                         {
@@ -1264,6 +1265,7 @@ namespace DangerPRControl
                     keyCreate = Registry.CurrentUser.CreateSubKey(strKeyName);
 
                 keyCreate.SetValue("iLGAL", (sLED));
+                keyCreate.Close();
 
                 CInstance.CUtil.Gs_ErrorMSG("INFO", "처리완료", "처리 완료했습니다");
 
@@ -1335,7 +1337,10 @@ namespace DangerPRControl
         {
             try
             {
-                Ps_cboBranch_Init();
+                // Refetching a filled list would replace the single branch that update mode
+                // preselects, so the list is fetched only while it is empty.
+                if (cboBranch.Properties.Items.Count == 0)
+                    Ps_cboBranch_Init();
             }
             catch (Exception ex)
             {
