@@ -59,8 +59,9 @@ namespace DangerPRControl
 
         protected override void OnMouseUp(MouseEventArgs mevent)
         {
-            // If ButtonImage is null, the pressed image stays shown after the button is released.
-            if (this.ButtonImage != null)
+            // ButtonImage is shown again on release. If a DownImage was shown and ButtonImage is
+            // null, the background is cleared.
+            if (this.ButtonImage != null || this.DownImage != null)
                 this.BackgroundImage = this.ButtonImage;
             base.OnMouseUp(mevent);
         }
