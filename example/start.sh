@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build example/Example.csproj -nologo -v q
 dotnet build stubs/HpisServer/HpisServer.csproj -nologo -v q
 out=example/bin/Debug/net48
-[ -f "$out/DangerPR.db" ] || sqlite3 "$out/DangerPR.db" < 003_DangerPRControl/DangerPR.sql
+[ -f "$out/DangerPR.db" ] || sqlite3 "$out/DangerPR.db" < DangerPRControl/DangerPR.sql
 mono stubs/HpisServer/bin/Debug/net48/HpisServer.exe 7003 &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
