@@ -861,7 +861,6 @@ namespace DangerPRControl
                         Ps_cboBranch_Init();
                     else
                     {
-                        sSqlQuery = "";
                         // Single quotes in the code are doubled so the value stays inside the SQL
                         // string literal.
                         sSqlQuery = "SELECT  BR_CODE, BR_NAME FROM BRANCH " +
@@ -899,9 +898,9 @@ namespace DangerPRControl
 
                     // In update mode the OK button shows the edit images instead of the
                     // new-registration images.
-                    btnOK.BackgroundImage = (System.Drawing.Image)DangerPRControl.Properties.Resources.btn_정보수정;
-                    btnOK.ButtonImage = (System.Drawing.Image)DangerPRControl.Properties.Resources.btn_정보수정;
-                    btnOK.DownImage = (System.Drawing.Image)DangerPRControl.Properties.Resources.btn_정보수정_on;
+                    btnOK.BackgroundImage = DangerPRControl.Properties.Resources.btn_정보수정;
+                    btnOK.ButtonImage = DangerPRControl.Properties.Resources.btn_정보수정;
+                    btnOK.DownImage = DangerPRControl.Properties.Resources.btn_정보수정_on;
 
                     // 레지스트리에 저장된 시계(LED) 사용 여부 불러오기
                     string strKeyName = @"Software\UPSSIL";
@@ -918,7 +917,6 @@ namespace DangerPRControl
                     }
                     else
                     {
-                        stValue = "";
                         stValue = keyCreate.GetValue("iLGAL", "ON").ToString().Trim();
                         keyCreate.Close();
 
@@ -980,9 +978,7 @@ namespace DangerPRControl
             {
                 cboBranch.Properties.Items.Clear();
 
-                string sSqlQuery = "";
-
-                sSqlQuery = "SELECT  BR_CODE, BR_NAME FROM BRANCH ORDER BY BR_CODE";
+                string sSqlQuery = "SELECT  BR_CODE, BR_NAME FROM BRANCH ORDER BY BR_CODE";
 
                 DataSet ds = CInstance.CDataBase.Gf_GetData(sSqlQuery);
 
@@ -1028,43 +1024,28 @@ namespace DangerPRControl
         {
             try
             {
-                int num;
-
-                num = 0;
-
                 // A multi-shop registration must already have a head-office ID from the
                 // certification dialog.
                 if (cboShopType.SelectedIndex == 1)
                 {
-                    num = txtRCTID.Text.Trim().Length;
-
-                    if (num.Equals(0))
+                    if (txtRCTID.Text.Trim().Length == 0)
                     {
                         throw new DangerException("다중매장은 본사인증 필수사항입니다");
                     }
                 }
 
-                num = 0;
-                num = txtShopNo.Text.Trim().Length;
-
-                if (num.Equals(0))
+                if (txtShopNo.Text.Trim().Length == 0)
                 {
                     throw new DangerException("매장 사업자번호는 필수입력 사항입니다");
                 }
 
 
-                num = 0;
-                num = txtShopCode.Text.Trim().Length;
-
-                if (num.Equals(0))
+                if (txtShopCode.Text.Trim().Length == 0)
                 {
                     throw new DangerException("매장 코드는 필수입력 사항입니다");
                 }
 
-                num = 0;
-                num = txtShopName.Text.Trim().Length;
-
-                if (num.Equals(0))
+                if (txtShopName.Text.Trim().Length == 0)
                 {
                     throw new DangerException("매장 명칭은 필수입력 사항입니다");
                 }
@@ -1075,27 +1056,27 @@ namespace DangerPRControl
                 }
 
                 // This check also guarantees text for the code extraction in btnOK_Click.
-                if (cboBranch.Text.ToString() == "")
+                if (cboBranch.Text == "")
                 {
                     throw new DangerException("매장관리 기관을 선택 하십시요.");
                 }
 
-                if (mskSetDate.Text.ToString() == "")
+                if (mskSetDate.Text == "")
                 {
                     throw new DangerException("POS S/W 설치일자를 입력 하십시요.");
                 }
 
-                if (!CInstance.CUtil.check_Date(mskSetDate.Text.ToString()))
+                if (!CInstance.CUtil.check_Date(mskSetDate.Text))
                 {
                     throw new DangerException("POS S/W 설치일자는 날짜타입만 입력 가능합니다");
                 }
 
-                if (txtSetVer.Text.ToString() == "")
+                if (txtSetVer.Text == "")
                 {
                     throw new DangerException("POS S/W 버전정보를 입력 하십시요.");
                 }
 
-                if (cboStockUnit.Text.ToString() == "")
+                if (cboStockUnit.Text == "")
                 {
                     throw new DangerException("매장관리 재고수량단위를 선택 하십시요.");
                 }
@@ -1169,7 +1150,7 @@ namespace DangerPRControl
                 // "DUMMY" marks a single shop with no head office. Ps_Control_Init maps "DUMMY"
                 // back to index 0, so both sides must use the same marker.
                 request.ID_HOME_COMPANY = ((cboShopType.SelectedIndex).Equals(0) ? "DUMMY" : txtRCTID.Text.Trim());
-                request.ID_USER = txtShopID.Text.Trim(); ;
+                request.ID_USER = txtShopID.Text.Trim();
                 // Hyphens are removed from the business number before sending.
                 request.NUM_BUSINESSDEPTMT = txtShopNo.Text.Replace("-", "").Trim();
                 request.CD_DEPT = txtShopCode.Text.Trim();
@@ -1187,7 +1168,7 @@ namespace DangerPRControl
                 // back.
                 request.DRUG_SELL_YN = CHK_DRUG_SELL_YN.Checked ? "Y" : "N";
 
-                request.NM_CHARGE = txtStaffName.Text.Trim(); ;
+                request.NM_CHARGE = txtStaffName.Text.Trim();
                 request.TEL = txtStaffTEL.Text.Trim();
                 request.HP = txtStaffHP.Text.Trim();
                 request.EMAIL = txtStaffMail.Text.Trim();
@@ -1206,12 +1187,12 @@ namespace DangerPRControl
                 // "(01)Name" gives "01". This assumes two-character codes. It would throw on text
                 // shorter than three characters, but the empty-branch check in SaveCheckValue runs
                 // first.
-                request.CD_MNGORG = cboBranch.Text.ToString().Substring(1, 2).Trim();
+                request.CD_MNGORG = cboBranch.Text.Substring(1, 2).Trim();
                 // The mask keeps its hyphens in Text. Stripping them turns the yyyy-MM-dd form
                 // into eight digits, yyyyMMdd, which is the same form INSTALL_DATE is loaded from.
-                request.INSTALL_DATE = mskSetDate.Text.ToString().Replace("-", "").Trim();
+                request.INSTALL_DATE = mskSetDate.Text.Replace("-", "").Trim();
                 request.VER_SW = txtSetVer.Text.Trim();
-                request.STOCK_UNIT = cboStockUnit.Text.ToString().Trim();
+                request.STOCK_UNIT = cboStockUnit.Text.Trim();
                 request.DEPT_SCALE = txtDetpScale.Text.Trim();
 
                 //레지스트리에 저장될 시계(LED) 사용여부
