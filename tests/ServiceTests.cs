@@ -96,7 +96,7 @@ namespace Tests
             Set(form, "mskSetDate", "20240105");
             Set(form, "txtSetVer", "1.0");
             Ui.Find<ComboBoxEdit>(form, "cboStockUnit").SelectedIndex = 1;
-            Set(form, "txtDetpScale", "30");
+            Set(form, "txtDeptScale", "30");
         }
 
         /// <summary>Certifies id in the certification dialog; edit gets the registration form it opens.</summary>
@@ -174,7 +174,7 @@ namespace Tests
                     Tuple.Create<Action, string>(() => Set(form, "mskSetDate", "20241340"), "POS S/W 설치일자는 날짜타입만 입력 가능합니다"),
                     Tuple.Create<Action, string>(() => Set(form, "txtSetVer", ""), "POS S/W 버전정보를 입력 하십시요."),
                     Tuple.Create<Action, string>(() => Ui.Find<ComboBoxEdit>(form, "cboStockUnit").EditValue = "", "매장관리 재고수량단위를 선택 하십시요."),
-                    Tuple.Create<Action, string>(() => Set(form, "txtDetpScale", ""), "매장규모를 입력 하십시요.")
+                    Tuple.Create<Action, string>(() => Set(form, "txtDeptScale", ""), "매장규모를 입력 하십시요.")
                 };
                 int requests = m_Server.Service.Requests;
                 foreach (Tuple<Action, string> check in checks)

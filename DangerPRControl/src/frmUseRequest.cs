@@ -67,7 +67,7 @@ namespace DangerPRControl
         private System.Windows.Forms.RadioButton rdoON;
         private System.Windows.Forms.RadioButton rdoOFF;
         private DevExpress.XtraEditors.ComboBoxEdit cboStockUnit;
-        private DevExpress.XtraEditors.TextEdit txtDetpScale;
+        private DevExpress.XtraEditors.TextEdit txtDeptScale;
 
         private System.Windows.Forms.CheckBox CHK_DRUG_SELL_YN;
 
@@ -130,7 +130,7 @@ namespace DangerPRControl
             this.cboBranch = new DevExpress.XtraEditors.ComboBoxEdit();
             this.mskSetDate = new System.Windows.Forms.MaskedTextBox();
             this.cboStockUnit = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.txtDetpScale = new DevExpress.XtraEditors.TextEdit();
+            this.txtDeptScale = new DevExpress.XtraEditors.TextEdit();
             this.btnRCTCertification = new Button3D(this.components);
             this.btnCancel = new Button3D(this.components);
             this.btnOK = new Button3D(this.components);
@@ -164,7 +164,7 @@ namespace DangerPRControl
             ((System.ComponentModel.ISupportInitialize)(this.txtSetVer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboBranch.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboStockUnit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDetpScale.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDeptScale.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // cboShopType
@@ -611,22 +611,22 @@ namespace DangerPRControl
             this.cboStockUnit.Size = new System.Drawing.Size(136, 22);
             this.cboStockUnit.TabIndex = 30;
             // 
-            // txtDetpScale
+            // txtDeptScale
             // 
-            this.txtDetpScale.EnterMoveNextControl = true;
-            this.txtDetpScale.Location = new System.Drawing.Point(434, 626);
-            this.txtDetpScale.Name = "txtDetpScale";
-            this.txtDetpScale.Properties.Appearance.BackColor = System.Drawing.Color.Gainsboro;
-            this.txtDetpScale.Properties.Appearance.Font = new System.Drawing.Font("맑은 고딕", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtDetpScale.Properties.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.txtDetpScale.Properties.Appearance.Options.UseBackColor = true;
-            this.txtDetpScale.Properties.Appearance.Options.UseFont = true;
-            this.txtDetpScale.Properties.Appearance.Options.UseForeColor = true;
-            this.txtDetpScale.Properties.Appearance.Options.UseTextOptions = true;
-            this.txtDetpScale.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.txtDetpScale.Properties.MaxLength = 5;
-            this.txtDetpScale.Size = new System.Drawing.Size(116, 22);
-            this.txtDetpScale.TabIndex = 31;
+            this.txtDeptScale.EnterMoveNextControl = true;
+            this.txtDeptScale.Location = new System.Drawing.Point(434, 626);
+            this.txtDeptScale.Name = "txtDeptScale";
+            this.txtDeptScale.Properties.Appearance.BackColor = System.Drawing.Color.Gainsboro;
+            this.txtDeptScale.Properties.Appearance.Font = new System.Drawing.Font("맑은 고딕", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDeptScale.Properties.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.txtDeptScale.Properties.Appearance.Options.UseBackColor = true;
+            this.txtDeptScale.Properties.Appearance.Options.UseFont = true;
+            this.txtDeptScale.Properties.Appearance.Options.UseForeColor = true;
+            this.txtDeptScale.Properties.Appearance.Options.UseTextOptions = true;
+            this.txtDeptScale.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txtDeptScale.Properties.MaxLength = 5;
+            this.txtDeptScale.Size = new System.Drawing.Size(116, 22);
+            this.txtDeptScale.TabIndex = 31;
             // 
             // btnRCTCertification
             // 
@@ -719,7 +719,7 @@ namespace DangerPRControl
             this.Controls.Add(this.CHK_DRUG_SELL_YN);
             this.Controls.Add(this.rdoOFF);
             this.Controls.Add(this.rdoON);
-            this.Controls.Add(this.txtDetpScale);
+            this.Controls.Add(this.txtDeptScale);
             this.Controls.Add(this.cboStockUnit);
             this.Controls.Add(this.mskSetDate);
             this.Controls.Add(this.cboBranch);
@@ -787,7 +787,7 @@ namespace DangerPRControl
             ((System.ComponentModel.ISupportInitialize)(this.txtSetVer.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboBranch.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboStockUnit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtDetpScale.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDeptScale.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -894,7 +894,7 @@ namespace DangerPRControl
                     cboStockUnit.Text = m_DeptInfoResponse.STOCK_UNIT;
 
                     //매장규모
-                    txtDetpScale.Text = m_DeptInfoResponse.DEPT_SCALE;
+                    txtDeptScale.Text = m_DeptInfoResponse.DEPT_SCALE;
 
                     // In update mode the OK button shows the edit images instead of the
                     // new-registration images.
@@ -1081,7 +1081,7 @@ namespace DangerPRControl
                     throw new DangerException("매장관리 재고수량단위를 선택 하십시요.");
                 }
 
-                if (txtDetpScale.Text.Trim() == "")
+                if (txtDeptScale.Text.Trim() == "")
                 {
                     throw new DangerException("매장규모를 입력 하십시요.");
                 }
@@ -1193,7 +1193,7 @@ namespace DangerPRControl
                 request.INSTALL_DATE = mskSetDate.Text.Replace("-", "").Trim();
                 request.VER_SW = txtSetVer.Text.Trim();
                 request.STOCK_UNIT = cboStockUnit.Text.Trim();
-                request.DEPT_SCALE = txtDetpScale.Text.Trim();
+                request.DEPT_SCALE = txtDeptScale.Text.Trim();
 
                 //레지스트리에 저장될 시계(LED) 사용여부
                 if (rdoON.Checked)
