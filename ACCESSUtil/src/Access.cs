@@ -195,7 +195,7 @@ namespace ACCESSUtil
 					foreach (string sqlstring in strQry)
 					{
 						// Blank entries are skipped rather than sent as empty commands.
-						if(sqlstring.ToString().Trim().Length>0)
+						if(sqlstring.Trim().Length>0)
 						{	
 							Comnd.CommandText = sqlstring;
 							Comnd.ExecuteNonQuery();
